@@ -52,7 +52,7 @@ namespace ElneVel.DAL
             strSql.Append("Root=@Root,");
             strSql.Append("Zone=@Zone,");
             strSql.Append("NavigateURL=@NavigateURL");
-            strSql.Append(" where ");
+            strSql.Append(" where AreaCode=@AreaCode ");
             SqlParameter[] parameters = {
 					new SqlParameter("@AreaCode", SqlDbType.VarChar,20),
 					new SqlParameter("@AreaName", SqlDbType.NVarChar,20),

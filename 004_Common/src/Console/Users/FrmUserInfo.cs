@@ -113,7 +113,7 @@ namespace ElneVel
             {
                 builder.Append("请输入手机号码！\r\n");
             }
-            else if (!Validate.IsTel(str4))
+            else if (!NetLink.Common.Validate.IsTel(str4))
             {
                 builder.Append("请输入正确的手机号！\r\n");
             }
@@ -121,7 +121,7 @@ namespace ElneVel
             {
                 builder.Append("请输入身份证号！\r\n");
             }
-            else if (!Validate.IsIDCard(str2))
+            else if (!NetLink.Common.Validate.IsIDCard(str2))
             {
                 builder.Append("请输入正确的身份证号！\r\n");
             }
