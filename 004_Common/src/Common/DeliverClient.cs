@@ -397,6 +397,8 @@ namespace ElneVel.Common
             Tpaly.Start();
             String strTitle = "新消息";
             String strContent = Msg;
+            Invoke(RtbLog, delegate()
+            {
             TaskbarNotifier tn = new TaskbarNotifier();
             Image img = Properties.Resources.skin;
             tn.SetBackgroundBitmap(img, Color.FromArgb(255, 0, 255));
@@ -406,6 +408,7 @@ namespace ElneVel.Common
             tn.ContentRectangle = new Rectangle(8, 41, 133, 68);
             tn.ContentClick += new EventHandler(ContentClick);
             tn.Show(strTitle, strContent, 500, 3000, 500);
+            });
         }
         /// <summary>
         /// 播放提示音

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace MsnNotify
@@ -20,7 +19,6 @@ namespace MsnNotify
         private int showTime, stayTime, hideTime, fullHeight;
         private DateTime stateStart;
         private TaskbarStates state = TaskbarStates.Hidden;
-        private bool ownLoop;
         private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 
         public Rectangle TitleRectangle;
@@ -77,41 +75,6 @@ namespace MsnNotify
             showTime = timeToShow;
             stayTime = timeToStay;
             hideTime = timeToHide;
-            MethodInvoker start = new MethodInvoker(StartShow);
-            if (Application.MessageLoop)
-            {
-                start();
-                return;
-            }
-            //调用线程没有消息循环（如定时器线程）时，交给界面线程，或另开一个线程显示
-            try
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (!(f is TaskbarNotifier) && f.IsHandleCreated && !f.IsDisposed)
-                    {
-                        f.BeginInvoke(start);
-                        return;
-                    }
-                }
-            }
-            catch (InvalidOperationException)
-            {
-                //窗体集合正被界面线程修改，改用自己的线程
-            }
-            Thread t = new Thread(delegate()
-            {
-                ownLoop = true;
-                start();
-                Application.Run();
-            });
-            t.IsBackground = true;
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-        }
-
-        private void StartShow()
-        {
             if (fullHeight == 0)
                 fullHeight = Height;
             SetHeight(1);
@@ -164,8 +127,6 @@ namespace MsnNotify
             state = TaskbarStates.Hidden;
             Hide();
             Close();
-            if (ownLoop)
-                Application.ExitThread();
         }
 
         protected override void OnPaint(PaintEventArgs e)
