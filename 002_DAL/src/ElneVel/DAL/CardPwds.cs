@@ -103,32 +103,10 @@ namespace ElneVel.DAL
             int count = 0;
             foreach (ElneVel.Model.CardPwds model in listCard)
             {
-                StringBuilder strSql = new StringBuilder();
-                strSql.Append("insert into CardPwds(");
-                strSql.Append("ProdId,CardNum,CardPwd,Price,Expire,EnterTime,DrawTime,UID,IsValidate)");
-                strSql.Append(" values (");
-                strSql.Append("@ProdId,@CardNum,@CardPwd,@Price,@Expire,isnull(@EnterTime,getdate()),@DrawTime,@UID,isnull(@IsValidate,1))");
-                SqlParameter[] parameters = {
-					new SqlParameter("@ProdId", SqlDbType.Int,4),
-					new SqlParameter("@CardNum", SqlDbType.VarChar,50),
-					new SqlParameter("@CardPwd", SqlDbType.VarChar,50),
-					new SqlParameter("@Price", SqlDbType.Money,8),
-					new SqlParameter("@Expire", SqlDbType.DateTime),
-					new SqlParameter("@EnterTime", SqlDbType.DateTime),
-					new SqlParameter("@DrawTime", SqlDbType.DateTime),
-					new SqlParameter("@UID", SqlDbType.Int,4),
-					new SqlParameter("@IsValidate", SqlDbType.Int,4)};
-                parameters[0].Value = model.ProdId;
-                parameters[1].Value = model.CardNum;
-                parameters[2].Value = model.CardPwd;
-                parameters[3].Value = model.Price;
-                parameters[4].Value = model.Expire;
-                parameters[5].Value = model.EnterTime;
-                parameters[6].Value = model.DrawTime;
-                parameters[7].Value = model.UID;
-                parameters[8].Value = model.IsValidate;
-
-                count += DBUtility.DbHelperSQL.ExecuteSql(strSql.ToString(), parameters);
+                if (Add(model) > 0)
+                {
+                    count++;
+                }
             }
             return count;
         }

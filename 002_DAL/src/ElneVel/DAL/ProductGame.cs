@@ -230,18 +230,7 @@ namespace ElneVel.DAL
             {
                 return null;
             }
-            StringBuilder strSql = new StringBuilder();
-            strSql.Append("select count(1) from CardPwds");
-            strSql.Append(" where ProdId=@ProdId and IsValidate=1 and UID is null and DrawTime is null ");
-            SqlParameter[] parameters = {
-					new SqlParameter("@ProdId", SqlDbType.Int,4)			};
-            parameters[0].Value = Id;
-
-            object obj = DBUtility.DbHelperSQL.GetSingle(strSql.ToString(), parameters);
-            if (obj != null)
-            {
-                model.HouseNum = Convert.ToInt32(obj);
-            }
+            model.HouseNum = new CardPwds().CheckNum(0, Id, 0);
             return model;
         }
 
