@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using egsafetextboxProj1;
 using Xunit;
@@ -8,7 +9,7 @@ namespace ElneVel.Tests
 {
     public class EgSafeTextBoxTests
     {
-        // Stands in for the ActiveX control: its connection point container and its IsafeocxEvents point.
+        // Stands in for the ActiveX control: its connection point container and its one connection point.
         class FakeControl : IConnectionPointContainer, IConnectionPoint
         {
             public readonly Dictionary<int, object> Sinks = new Dictionary<int, object>();
@@ -25,8 +26,15 @@ namespace ElneVel.Tests
 
             public short FireAll(short key)
             {
-                foreach (IsafeocxEvents s in new List<object>(Sinks.Values))
+                foreach (object o in new List<object>(Sinks.Values))
                 {
+                    if (o is IegsafetextboxEvents e)
+                    {
+                        e.OnActivate(); e.OnClick(); e.OnCreate(); e.OnDblClick();
+                        e.OnDestroy(); e.OnDeactivate(); e.OnKeyPress(ref key); e.OnPaint();
+                        continue;
+                    }
+                    var s = (IsafeocxEvents)o;
                     s.OnActivate(); s.OnClick(); s.OnCreate(); s.OnDblClick();
                     s.OnDestroy(); s.OnDeactivate(); s.OnKeyPress(ref key); s.OnPaint();
                 }
@@ -81,6 +89,38 @@ namespace ElneVel.Tests
 
             ((IDisposable)p).Dispose();
             Assert.Empty(c.Sinks);
+        }
+
+        [Fact]
+        public void ControlEventsJoinThroughTheirEventProvider()
+        {
+            // The runtime joins a handler to egsafetextboxClass's events through this attribute.
+            var a = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(IegsafetextboxEvents_Event), typeof(ComEventInterfaceAttribute));
+            Assert.Equal(typeof(IegsafetextboxEvents), a.SourceInterface);
+            var c = new FakeControl();
+            var p = (IegsafetextboxEvents_Event)Activator.CreateInstance(a.EventProvider, new object[] { c });
+            var log = new List<string>();
+            IegsafetextboxEvents_OnClickEventHandler click = () => log.Add("Click");
+            p.OnActivate += () => log.Add("Activate");
+            p.OnClick += click;
+            p.OnCreate += () => log.Add("Create");
+            p.OnDblClick += () => log.Add("DblClick");
+            p.OnDestroy += () => log.Add("Destroy");
+            p.OnDeactivate += () => log.Add("Deactivate");
+            p.OnKeyPress += (ref short k) => { log.Add("KeyPress" + k); k = 42; };
+            p.OnPaint += () => log.Add("Paint");
+
+            Assert.Equal(typeof(IegsafetextboxEvents).GUID, c.Asked);
+            Assert.Equal(42, c.FireAll(7));
+            log.Sort();
+            Assert.Equal(new[] { "Activate", "Click", "Create", "DblClick", "Deactivate", "Destroy", "KeyPress7", "Paint" }, log);
+
+            p.OnClick -= click;
+            Assert.Equal(7, c.Sinks.Count);
+            log.Clear();
+            c.FireAll(0);
+            Assert.Equal(7, log.Count);
+            Assert.DoesNotContain("Click", log);
         }
     }
 }
