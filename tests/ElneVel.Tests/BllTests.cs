@@ -164,6 +164,9 @@ namespace ElneVel.Tests
             areas.Update(new Model.TB_Area { AreaCode = code, AreaName = "深圳", Root = false, Zone = 3 });
             Model.TB_Area a = areas.GetModelList("AreaCode='" + code + "'")[0];
             Assert.Equal(new object[] { "深圳", false, 3 }, new object[] { a.AreaName, a.Root, a.Zone });
+            Assert.Equal("深圳", areas.GetModel(code).AreaName);
+            areas.Delete(code);
+            Assert.Null(areas.GetModel(code));
         }
     }
 }

@@ -79,6 +79,19 @@ namespace ElneVel.Tests
             Assert.Equal(4, list.Items.Count);
         }
 
+        [Fact]
+        public void NextTickWaitsForASlowPass()
+        {
+            DeliverClient c = Client("pw", true);
+            c.Start();
+            c.AutoDeliver.Delivering += delegate { Thread.Sleep(1500); };
+            Assert.True(WaitFor("本次务执行完毕。"));
+            c.Stop();
+            int first = log.Text.IndexOf("正在检测待发货订单…");
+            int second = log.Text.IndexOf("正在检测待发货订单…", first + 1);
+            Assert.True(second < 0 || second > log.Text.IndexOf("本次务执行完毕。"));
+        }
+
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
@@ -87,6 +100,15 @@ namespace ElneVel.Tests
             DeliverClient c = Client("wrong", custom);
             c.Start();
             Assert.True(WaitFor("登录失败：账号或密码错误"));
+            Assert.False(c.IsRunning || c.IsOnline);
+        }
+
+        [Fact]
+        public void CustomLoginWithoutResultDoesNotStart()
+        {
+            DeliverClient c = Client("pw", true);
+            c.CustomLogin += delegate(object s, Core.CustomLoginEventArgs e) { e.Result = null; };
+            c.Start();
             Assert.False(c.IsRunning || c.IsOnline);
         }
     }

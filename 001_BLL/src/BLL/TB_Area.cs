@@ -31,18 +31,18 @@ namespace ElneVel.BLL
 		/// <summary>
 		/// 删除一条数据
 		/// </summary>
-		public void Delete()
+		public void Delete(string AreaCode)
 		{
 			
-			dal.Delete();
+			dal.Delete(AreaCode);
 		}
 		/// <summary>
 		/// 得到一个对象实体
 		/// </summary>
-		public ElneVel.Model.TB_Area GetModel()
+		public ElneVel.Model.TB_Area GetModel(string AreaCode)
 		{
 			
-			return dal.GetModel();
+			return dal.GetModel(AreaCode);
 		}
 
 		/// <summary>

@@ -166,7 +166,7 @@ namespace ElneVel.Common
                         isOnline = false;
                         isRunning = false;
                         OnStatusChanged(EventArgs.Empty);
-                        if (!string.IsNullOrEmpty(e.Result.Message))
+                        if (e.Result != null && !string.IsNullOrEmpty(e.Result.Message))
                             Log("登录失败：{0}", e.Result.Message);
                     }
                 }
@@ -220,13 +220,23 @@ namespace ElneVel.Common
             }
         }
 
+        private object elapsedLock = new object();
         void timer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            Log("正在检测待发货订单…");
-            AutoDeliver.DeliverAll(KeyWord);
-            Log("正在检测待评价…");
-            EvaluateAll();
-            Log("本次务执行完毕。");
+            if (!Monitor.TryEnter(elapsedLock))
+                return; //上次任务尚未执行完毕
+            try
+            {
+                Log("正在检测待发货订单…");
+                AutoDeliver.DeliverAll(KeyWord);
+                Log("正在检测待评价…");
+                EvaluateAll();
+                Log("本次务执行完毕。");
+            }
+            finally
+            {
+                Monitor.Exit(elapsedLock);
+            }
         }
 
         void AutoDeliver_OrdersGetCompleted(object sender, OrdersGetCompletedEventArgs e)
@@ -271,9 +281,9 @@ namespace ElneVel.Common
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                Log("发货订单保存失败！");
+                Log("发货订单保存失败：{0}", ex.Message);
             }
             Thread.Sleep(100);
         }
@@ -417,7 +427,7 @@ namespace ElneVel.Common
         {
             string filename = global::System.Windows.Forms.Application.StartupPath + "\\msg.wav";
             clsPalyWave.Play(filename);
-            Tpaly.Abort();
+            Thread.CurrentThread.Abort();
         }
 
         private void ContentClick(object obj, EventArgs e)

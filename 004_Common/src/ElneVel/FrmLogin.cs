@@ -78,7 +78,10 @@ namespace ElneVel
 
         private void btnPWDBack_Click(object sender, EventArgs e)
         {
-            new FrmPWDBack().ShowDialog();
+            using (FrmPWDBack frm = new FrmPWDBack())
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void InitializeComponent()

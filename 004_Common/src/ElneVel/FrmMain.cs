@@ -36,7 +36,10 @@ namespace ElneVel
 
         private void btnUserInfo_Click(object sender, EventArgs e)
         {
-            new FrmUserInfo(Convert.ToInt32(((Control)sender).Tag)).ShowDialog();
+            using (FrmUserInfo frm = new FrmUserInfo(Convert.ToInt32(((Control)sender).Tag)))
+            {
+                frm.ShowDialog();
+            }
         }
 
         private void cboShop_SelectedIndexChanged(object sender, EventArgs e)

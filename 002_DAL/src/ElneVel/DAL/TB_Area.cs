@@ -73,13 +73,14 @@ namespace ElneVel.DAL
         /// <summary>
         /// 删除一条数据
         /// </summary>
-        public void Delete()
+        public void Delete(string AreaCode)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from TB_Area ");
-            strSql.Append(" where ");
+            strSql.Append(" where AreaCode=@AreaCode ");
             SqlParameter[] parameters = {
-			};
+					new SqlParameter("@AreaCode", SqlDbType.VarChar,20)			};
+            parameters[0].Value = AreaCode;
 
             DBUtility.DbHelperSQL.ExecuteSql(strSql.ToString(), parameters);
         }
@@ -88,13 +89,14 @@ namespace ElneVel.DAL
         /// <summary>
         /// 得到一个对象实体
         /// </summary>
-        public ElneVel.Model.TB_Area GetModel()
+        public ElneVel.Model.TB_Area GetModel(string AreaCode)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select  top 1 AreaCode,AreaName,ParentAreaCode,Root,Zone,NavigateURL from TB_Area ");
-            strSql.Append(" where ");
+            strSql.Append(" where AreaCode=@AreaCode ");
             SqlParameter[] parameters = {
-			};
+					new SqlParameter("@AreaCode", SqlDbType.VarChar,20)			};
+            parameters[0].Value = AreaCode;
 
             ElneVel.Model.TB_Area model = new ElneVel.Model.TB_Area();
             DataSet ds = DBUtility.DbHelperSQL.Query(strSql.ToString(), parameters);

@@ -195,6 +195,7 @@ namespace ElneVel
                 }
                 else
                 {
+                    model.PWD = hash; //未保存，仍为旧密码
                     MessageBoxEx.Show("修改失败！", "错误");
                 }
             }
@@ -243,6 +244,7 @@ namespace ElneVel
                 }
                 else
                 {
+                    model.PayPwd = hash; //未保存，仍为旧密码
                     MessageBoxEx.Show("修改失败！", "错误");
                 }
             }
