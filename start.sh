@@ -3,8 +3,8 @@
 # when new), then the program under Mono. Build first: dotnet build ElneVel.sln
 set -e
 cd "$(dirname "$0")"
-dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 ElneVel.db 002_DAL/ElneVel.sql 004_Common/SampleData.sql > sqlserver.log 2>&1 &
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll 14330 ElneVel.db ElneVel.DAL/ElneVel.sql ElneVel/SampleData.sql > sqlserver.log 2>&1 &
 db=$!
 trap 'kill $db' EXIT
 until grep -q listening sqlserver.log; do sleep 0.2; done
-cd 004_Common/bin/Debug/net48 && mono ElneVel.exe
+cd ElneVel/bin/Debug/net48 && mono ElneVel.exe

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft's stdole assembly (the OLE Automation types, stdole2.tlb imported as "stdole").
-// Only IFontDisp, the font dispinterface that the egsafetextbox interop (003_part) passes, is held here.
+// Only IFontDisp, the font dispinterface that the egsafetextbox interop (Interop.egsafetextboxProj1) passes, is held here.
 
 namespace stdole
 {

@@ -1,5 +1,5 @@
 // Starts the SQL Server stand-in (stubs/SqlServer) once per test run on port 14331 (App.config points
-// DbHelperSQL there) with a fresh database made from 002_DAL/ElneVel.sql, and stops it at the end.
+// DbHelperSQL there) with a fresh database made from ElneVel.DAL/ElneVel.sql, and stops it at the end.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -28,7 +28,7 @@ namespace ElneVel.Tests
             dbFile = Path.Combine(Path.GetTempPath(), "ElneVel-tests-" + Process.GetCurrentProcess().Id + ".db");
             File.Delete(dbFile);
             var p = Process.Start(new ProcessStartInfo("dotnet",
-                "\"" + dll + "\" 14331 \"" + dbFile + "\" \"" + Path.Combine(root, "002_DAL", "ElneVel.sql") + "\"")
+                "\"" + dll + "\" 14331 \"" + dbFile + "\" \"" + Path.Combine(root, "ElneVel.DAL", "ElneVel.sql") + "\"")
             { UseShellExecute = false, RedirectStandardOutput = true });
             AppDomain.CurrentDomain.ProcessExit += Stop;
             AppDomain.CurrentDomain.DomainUnload += Stop;
