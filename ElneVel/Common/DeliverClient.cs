@@ -403,8 +403,8 @@ namespace ElneVel.Common
         /// <param name="Msg">提醒信息</param>
         private void PopMsg(string Msg)
         {
-            Tpaly = new Thread(new System.Threading.ThreadStart(ToPaly));//设置线程，播放器音乐
-            Tpaly.Start();
+            playThread = new Thread(new System.Threading.ThreadStart(ToPlay));//设置线程，播放器音乐
+            playThread.Start();
             String strTitle = "新消息";
             String strContent = Msg;
             Invoke(RtbLog, delegate()
@@ -423,16 +423,16 @@ namespace ElneVel.Common
         /// <summary>
         /// 播放提示音
         /// </summary>
-        private void ToPaly()
+        private void ToPlay()
         {
             string filename = global::System.Windows.Forms.Application.StartupPath + "\\msg.wav";
-            clsPalyWave.Play(filename);
+            clsPlayWave.Play(filename);
             Thread.CurrentThread.Abort();
         }
 
         private void ContentClick(object obj, EventArgs e)
         {
         }
-        private Thread Tpaly;
+        private Thread playThread;
     }
 }

@@ -1,6 +1,6 @@
 namespace MsnNotify
 {
-    public class clsPalyWave
+    public class clsPlayWave
     {
         //定义播放控件
         static System.Media.SoundPlayer player = new System.Media.SoundPlayer();
