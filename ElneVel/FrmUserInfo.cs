@@ -97,31 +97,31 @@ namespace ElneVel
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            string str = this.txtRealName.Text;
-            string str2 = this.txtIDCard.Text;
-            string str3 = this.txtYoua.Text;
-            string str4 = this.txtMobile.Text;
-            string str5 = this.txtEmail.Text;
-            string str6 = this.txtWangWang.Text;
-            string str7 = this.txtQQ.Text;
+            string realName = this.txtRealName.Text;
+            string idCard = this.txtIDCard.Text;
+            string youa = this.txtYoua.Text;
+            string mobile = this.txtMobile.Text;
+            string email = this.txtEmail.Text;
+            string wangWang = this.txtWangWang.Text;
+            string qq = this.txtQQ.Text;
             StringBuilder builder = new StringBuilder();
-            if (string.IsNullOrEmpty(str))
+            if (string.IsNullOrEmpty(realName))
             {
                 builder.Append("请输入真实姓名！\r\n");
             }
-            if (string.IsNullOrEmpty(str4))
+            if (string.IsNullOrEmpty(mobile))
             {
                 builder.Append("请输入手机号码！\r\n");
             }
-            else if (!NetLink.Common.Validate.IsTel(str4))
+            else if (!NetLink.Common.Validate.IsTel(mobile))
             {
                 builder.Append("请输入正确的手机号！\r\n");
             }
-            if (string.IsNullOrEmpty(str2))
+            if (string.IsNullOrEmpty(idCard))
             {
                 builder.Append("请输入身份证号！\r\n");
             }
-            else if (!NetLink.Common.Validate.IsIDCard(str2))
+            else if (!NetLink.Common.Validate.IsIDCard(idCard))
             {
                 builder.Append("请输入正确的身份证号！\r\n");
             }
@@ -132,13 +132,13 @@ namespace ElneVel
             else
             {
                 ElneVel.Model.Users model = Program.User;
-                model.RealName = str;
-                model.IDCard = str2;
-                model.Youa = str3;
-                model.Mobile = str4;
-                model.Email = str5;
-                model.TaoBao = str6;
-                model.QQ = str7;
+                model.RealName = realName;
+                model.IDCard = idCard;
+                model.Youa = youa;
+                model.Mobile = mobile;
+                model.Email = email;
+                model.TaoBao = wangWang;
+                model.QQ = qq;
                 if (this.bll.Update(model) > 0)
                 {
                     Program.log.Operation = "修改自己的个人信息！";
@@ -154,27 +154,27 @@ namespace ElneVel
 
         private void buttonX2_Click(object sender, EventArgs e)
         {
-            string hash = this.txtOldPwd.Text;
-            string str2 = this.txtNewPwd1.Text;
-            string str3 = this.txtNewPwd2.Text;
+            string oldPwd = this.txtOldPwd.Text;
+            string newPwd1 = this.txtNewPwd1.Text;
+            string newPwd2 = this.txtNewPwd2.Text;
             StringBuilder builder = new StringBuilder();
-            if (string.IsNullOrEmpty(hash))
+            if (string.IsNullOrEmpty(oldPwd))
             {
                 builder.Append("请输入旧密码！\r\n");
             }
             else
             {
-                hash = SystemTools.MD5(hash);
-                if (hash != Program.User.PWD)
+                oldPwd = SystemTools.MD5(oldPwd);
+                if (oldPwd != Program.User.PWD)
                 {
                     builder.Append("旧密码错误！\r\n");
                 }
             }
-            if (string.IsNullOrEmpty(str2))
+            if (string.IsNullOrEmpty(newPwd1))
             {
                 builder.Append("请输入新密码！\r\n");
             }
-            if (!str2.Equals(str3))
+            if (!newPwd1.Equals(newPwd2))
             {
                 builder.Append("两次新密码必须一致！\r\n");
             }
@@ -185,8 +185,8 @@ namespace ElneVel
             else
             {
                 ElneVel.Model.Users model = Program.User;
-                str2 = SystemTools.MD5(str2);
-                model.PWD = str2;
+                newPwd1 = SystemTools.MD5(newPwd1);
+                model.PWD = newPwd1;
                 if (this.bll.UpdatePwd(model) > 0)
                 {
                     Program.log.Operation = "修改登陆密码！";
@@ -195,7 +195,7 @@ namespace ElneVel
                 }
                 else
                 {
-                    model.PWD = hash; //未保存，仍为旧密码
+                    model.PWD = oldPwd; //未保存，仍为旧密码
                     MessageBoxEx.Show("修改失败！", "错误");
                 }
             }
@@ -203,27 +203,27 @@ namespace ElneVel
 
         private void buttonX3_Click(object sender, EventArgs e)
         {
-            string hash = this.txtOldPayPwd.Text;
-            string str2 = this.txtNewPayPwd1.Text;
-            string str3 = this.txtNewPayPwd2.Text;
+            string oldPayPwd = this.txtOldPayPwd.Text;
+            string newPayPwd1 = this.txtNewPayPwd1.Text;
+            string newPayPwd2 = this.txtNewPayPwd2.Text;
             StringBuilder builder = new StringBuilder();
-            if (string.IsNullOrEmpty(hash))
+            if (string.IsNullOrEmpty(oldPayPwd))
             {
                 builder.Append("请输入旧密码！\r\n");
             }
             else
             {
-                hash = SystemTools.MD5(hash);
-                if (hash != Program.User.PayPwd)
+                oldPayPwd = SystemTools.MD5(oldPayPwd);
+                if (oldPayPwd != Program.User.PayPwd)
                 {
                     builder.Append("旧密码错误！\r\n");
                 }
             }
-            if (string.IsNullOrEmpty(str2))
+            if (string.IsNullOrEmpty(newPayPwd1))
             {
                 builder.Append("请输入新密码！\r\n");
             }
-            if (!str2.Equals(str3))
+            if (!newPayPwd1.Equals(newPayPwd2))
             {
                 builder.Append("两次新密码必须一致！\r\n");
             }
@@ -234,8 +234,8 @@ namespace ElneVel
             else
             {
                 ElneVel.Model.Users model = Program.User;
-                str2 = SystemTools.MD5(str2);
-                model.PayPwd = str2;
+                newPayPwd1 = SystemTools.MD5(newPayPwd1);
+                model.PayPwd = newPayPwd1;
                 if (this.bll.UpdatePayPwd(model) > 0)
                 {
                     Program.log.Operation = "修改支付密码！";
@@ -244,7 +244,7 @@ namespace ElneVel
                 }
                 else
                 {
-                    model.PayPwd = hash; //未保存，仍为旧密码
+                    model.PayPwd = oldPayPwd; //未保存，仍为旧密码
                     MessageBoxEx.Show("修改失败！", "错误");
                 }
             }
@@ -252,14 +252,14 @@ namespace ElneVel
 
         private void buttonX4_Click(object sender, EventArgs e)
         {
-            string str = this.txtAsk.Text;
-            string str2 = this.txtAnswer.Text;
+            string ask = this.txtAsk.Text;
+            string answer = this.txtAnswer.Text;
             StringBuilder builder = new StringBuilder();
-            if (string.IsNullOrEmpty(str))
+            if (string.IsNullOrEmpty(ask))
             {
                 builder.Append("请输入密保问题！\r\n");
             }
-            if (string.IsNullOrEmpty(str2))
+            if (string.IsNullOrEmpty(answer))
             {
                 builder.Append("请输入密保答案！\r\n");
             }
@@ -270,8 +270,8 @@ namespace ElneVel
             else
             {
                 ElneVel.Model.Users model = Program.User;
-                model.Ask = str;
-                model.Answer = str2;
+                model.Ask = ask;
+                model.Answer = answer;
                 if (this.bll.UpdateASK(model) > 0)
                 {
                     Program.log.Operation = "修改密保！";
