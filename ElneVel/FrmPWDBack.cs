@@ -47,13 +47,13 @@ namespace ElneVel
 
         private void btnNext2_Click(object sender, EventArgs e)
         {
-            string ask = txtAnswer.Text;
-            if (string.IsNullOrEmpty(ask))
+            string answer = txtAnswer.Text;
+            if (string.IsNullOrEmpty(answer))
             {
                 MessageBoxEx.Show("请输入密码答案"); 
                 return;
             }
-            if (ask == model.Answer)
+            if (answer == model.Answer)
             {
                 p3.BringToFront();
                 p3.Location = new Point(4, 4);
