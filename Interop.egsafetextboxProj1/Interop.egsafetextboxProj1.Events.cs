@@ -373,7 +373,7 @@ namespace egsafetextboxProj1 {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
             System.Guid g = typeof(IegsafetextboxEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -392,7 +392,7 @@ namespace egsafetextboxProj1 {
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
                 join(helper);
-                m_aEventSinkHelpers.Add(((object)(helper)));
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {

@@ -259,25 +259,9 @@ namespace egsafetextboxProj1 {
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-            System.Guid g = new System.Guid(new byte[] {
-                    9,
-                    35,
-                    184,
-                    152,
-                    234,
-                    78,
-                    85,
-                    72,
-                    147,
-                    207,
-                    79,
-                    20,
-                    152,
-                    0,
-                    221,
-                    150});
+            System.Guid g = typeof(IsafeocxEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         
@@ -295,7 +279,7 @@ namespace egsafetextboxProj1 {
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
                 helper.m_OnActivateDelegate = handler;
-                m_aEventSinkHelpers.Add(((object)(helper)));
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -355,7 +339,7 @@ namespace egsafetextboxProj1 {
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
                 helper.m_OnClickDelegate = handler;
-                m_aEventSinkHelpers.Add(((object)(helper)));
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -415,7 +399,7 @@ namespace egsafetextboxProj1 {
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
                 helper.m_OnCreateDelegate = handler;
-                m_aEventSinkHelpers.Add(((object)(helper)));
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -475,7 +459,7 @@ namespace egsafetextboxProj1 {
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
                 helper.m_OnDblClickDelegate = handler;
-                m_aEventSinkHelpers.Add(((object)(helper)));
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -535,7 +519,7 @@ namespace egsafetextboxProj1 {
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
                 helper.m_OnDestroyDelegate = handler;
-                m_aEventSinkHelpers.Add(((object)(helper)));
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -595,7 +579,7 @@ namespace egsafetextboxProj1 {
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
                 helper.m_OnDeactivateDelegate = handler;
-                m_aEventSinkHelpers.Add(((object)(helper)));
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -655,7 +639,7 @@ namespace egsafetextboxProj1 {
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
                 helper.m_OnKeyPressDelegate = handler;
-                m_aEventSinkHelpers.Add(((object)(helper)));
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -715,7 +699,7 @@ namespace egsafetextboxProj1 {
                 m_ConnectionPoint.Advise(helper, out cookie);
                 helper.m_dwCookie = cookie;
                 helper.m_OnPaintDelegate = handler;
-                m_aEventSinkHelpers.Add(((object)(helper)));
+                m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
