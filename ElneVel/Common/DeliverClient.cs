@@ -366,7 +366,7 @@ namespace ElneVel.Common
             decimal FacePrice = pgmodel.Price.Value;
             decimal TotalMoney = Num * FacePrice;
             DateTime SubmitTime = DateTime.Now;
-            string RechargeType = Tag.ToString() + "充值";
+            string RechargeType = Tag + "充值";
             int Statu = 0;
             string Remark = "";
 
@@ -406,18 +406,15 @@ namespace ElneVel.Common
             playThread = new Thread(new System.Threading.ThreadStart(ToPlay));//设置线程，播放器音乐
             playThread.Start();
             String strTitle = "新消息";
-            String strContent = Msg;
             Invoke(RtbLog, delegate()
             {
-            TaskbarNotifier tn = new TaskbarNotifier();
-            Image img = Properties.Resources.skin;
-            tn.SetBackgroundBitmap(img, Color.FromArgb(255, 0, 255));
-            Image closeimg = Properties.Resources.close;
-            tn.SetCloseBitmap(closeimg, Color.FromArgb(255, 0, 255), new Point(127, 8));
-            tn.TitleRectangle = new Rectangle(40, 9, 70, 25);
-            tn.ContentRectangle = new Rectangle(8, 41, 133, 68);
-            tn.ContentClick += new EventHandler(ContentClick);
-            tn.Show(strTitle, strContent, 500, 3000, 500);
+                TaskbarNotifier tn = new TaskbarNotifier();
+                tn.SetBackgroundBitmap(Properties.Resources.skin, Color.Magenta);
+                tn.SetCloseBitmap(Properties.Resources.close, Color.Magenta, new Point(127, 8));
+                tn.TitleRectangle = new Rectangle(40, 9, 70, 25);
+                tn.ContentRectangle = new Rectangle(8, 41, 133, 68);
+                tn.ContentClick += new EventHandler(ContentClick);
+                tn.Show(strTitle, Msg, 500, 3000, 500);
             });
         }
         /// <summary>
