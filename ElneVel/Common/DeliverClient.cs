@@ -403,7 +403,7 @@ namespace ElneVel.Common
         /// <param name="Msg">提醒信息</param>
         private void PopMsg(string Msg)
         {
-            playThread = new Thread(new System.Threading.ThreadStart(ToPlay));//设置线程，播放器音乐
+            Thread playThread = new Thread(new System.Threading.ThreadStart(ToPlay));//设置线程，播放器音乐
             playThread.Start();
             String strTitle = "新消息";
             Invoke(RtbLog, delegate()
@@ -430,6 +430,5 @@ namespace ElneVel.Common
         private void ContentClick(object obj, EventArgs e)
         {
         }
-        private Thread playThread;
     }
 }
